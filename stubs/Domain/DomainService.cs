@@ -11,7 +11,7 @@ namespace Volo.Abp.Domain.Services
 {
     public abstract class DomainService : ITransientDependency
     {
-        protected IGuidGenerator GuidGenerator { get; set; } = new RandomGuidGenerator();
+        protected IGuidGenerator GuidGenerator { get; } = new RandomGuidGenerator();
     }
 }
 
