@@ -3,7 +3,6 @@
  * seeded tools module entry and the feature definitions, and shuts down.
  */
 using System;
-using System.Linq;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
 using Volo.Abp.Data;
