@@ -44,7 +44,7 @@ namespace QuaviNia.XTime.Tool
         public async Task SeedAsync(DataSeedContext context)
         {
             //禁用租户过滤器
-            _dataFilter.Disable<IMultiTenant>();
+            using var tenantFilter = _dataFilter.Disable<IMultiTenant>();
 
             // Fetches every module row with this code. Any hit means seeding already ran, which
             // keeps repeated seeding runs from duplicating the module.
@@ -62,9 +62,8 @@ namespace QuaviNia.XTime.Tool
             List<ModuleConfigNavigationsDto> systemNavigations = new List<ModuleConfigNavigationsDto>();
 
             // Each seeding run gives the entry a fresh GUID code, so codes differ between
-            // databases and nothing can rely on a fixed value. The parent is gated by
-            // XTime.Admin.Channels while its child uses XTime.Admin.Tools, and the two carry Sort
-            // values 100 and 99.
+            // databases and nothing can rely on a fixed value. The parent and its child are both
+            // gated by XTime.Admin.Tools, and the two carry Sort values 100 and 99.
             ModuleConfigNavigationsDto nav = new ModuleConfigNavigationsDto
             {
 
@@ -73,7 +72,7 @@ namespace QuaviNia.XTime.Tool
                 ICO = "circle",
                 Url = "tools",
                 Parameter = string.Empty,
-                Permission = "XTime.Admin.Channels",
+                Permission = "XTime.Admin.Tools",
                 PageFilePath = string.Empty,
                 TargetType = QuaviNia.XTime.Enum.TargetType._,
                 IsShow = true,

@@ -41,6 +41,7 @@ public class ModuleTests
         var parent = Assert.Single(client.GetProperty("Navigations").EnumerateArray());
         Assert.Equal("工具管理", parent.GetProperty("Title").GetString());
         Assert.Equal("tools", parent.GetProperty("Url").GetString());
+        Assert.Equal("XTime.Admin.Tools", parent.GetProperty("Permission").GetString());
         var child = Assert.Single(parent.GetProperty("ChildNavigations").EnumerateArray());
         Assert.Equal("工具列表", child.GetProperty("Title").GetString());
         Assert.Equal("/modules/tool/pages/tools/index", child.GetProperty("PageFilePath").GetString());
