@@ -241,8 +241,7 @@ public class Tools : FullAuditedAggregateRoot<Guid>, IMultiTenant
     {
         // Enum.IsDefined rejects any number cast to ToolType that has no named member, throwing
         // ParameterTypeErrorException before the field changes.
-        bool checkResult = System.Enum.IsDefined(typeof(ToolType), type);
-        if (!checkResult)
+        if (!System.Enum.IsDefined(typeof(ToolType), type))
         {
             throw new ParameterTypeErrorException(nameof(type));
         }
@@ -261,8 +260,7 @@ public class Tools : FullAuditedAggregateRoot<Guid>, IMultiTenant
     }
     private Tools SetStatus(Status status)
     {
-        bool checkResult = System.Enum.IsDefined(typeof(Status), status);
-        if (!checkResult)
+        if (!System.Enum.IsDefined(typeof(Status), status))
         {
             throw new ParameterTypeErrorException(nameof(status));
         }

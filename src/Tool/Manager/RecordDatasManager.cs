@@ -73,7 +73,7 @@ public class RecordDatasManager : DomainService
         }
 
         // The entity is only built here; nothing in this method saves it.
-        var model = new RecordDatas(
+        return new RecordDatas(
             GuidGenerator.Create(),
             tenantId,
             toolId,
@@ -84,8 +84,6 @@ public class RecordDatasManager : DomainService
             createDate,
             suggest
         );
-
-        return model;
     }
 
 

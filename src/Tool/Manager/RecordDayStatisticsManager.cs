@@ -55,7 +55,7 @@ public class RecordDayStatisticsManager : DomainService
 
         // Date and count are passed through as given, so a negative count yields a negative
         // average.
-        var model = new RecordDayStatistics(
+        return new RecordDayStatistics(
             GuidGenerator.Create(),
             tenantId,
             toolId,
@@ -66,7 +66,6 @@ public class RecordDayStatisticsManager : DomainService
             total,
             average
         );
-        return model;
     }
  
 }

@@ -51,9 +51,8 @@ public class ToolInfosManager : DomainService
             throw new CodeAlreadyExistsErrorException(nameof(toolId));
         }
         // Built through the internal constructor, which stores the texts as given.
-        var model = new ToolInfos(toolId, description, config, referenceData
+        return new ToolInfos(toolId, description, config, referenceData
         );
-        return model;
     }
 
 
