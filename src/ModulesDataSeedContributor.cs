@@ -48,10 +48,10 @@ namespace QuaviNia.XTime.Tool
 
             // Fetches every module row with this code. Any hit means seeding already ran, which
             // keeps repeated seeding runs from duplicating the module.
-            var module = await _modulesRepository.GetListAsync(x => x.Code == "XTime.Tool").ConfigureAwait(false);
+            var modules = await _modulesRepository.GetListAsync(x => x.Code == "XTime.Tool").ConfigureAwait(false);
 
 
-            if (module.Any())
+            if (modules.Any())
             {
                 return;
             }

@@ -44,11 +44,11 @@ public class ToolsManager : DomainService
 
         // Null, empty and whitespace-only values fail here with ParameterValueErrorException,
         // before any repository call.
-        if (string.IsNullOrEmpty(code) || string.IsNullOrWhiteSpace(code))
+        if (string.IsNullOrWhiteSpace(code))
         {
             throw new ParameterValueErrorException(nameof(code));
         }
-        if (string.IsNullOrEmpty(title) || string.IsNullOrWhiteSpace(title))
+        if (string.IsNullOrWhiteSpace(title))
         {
             throw new ParameterValueErrorException(nameof(title));
         }
@@ -62,7 +62,7 @@ public class ToolsManager : DomainService
 
         // Site and channel start as Guid.Empty and are filled just after. The constructor's own
         // checks on title, type, code and status run before the channel lookup.
-        var obj = new Tools(
+        var tool = new Tools(
           GuidGenerator.Create(),
           tenantId,
           Guid.Empty,
@@ -71,12 +71,12 @@ public class ToolsManager : DomainService
 
         // Throws if channelId is empty or names no channel, so a tool with empty site and channel
         // is never returned.
-        await SetChannelIdAsync(obj, channelId).ConfigureAwait(false); 
+        await SetChannelIdAsync(tool, channelId).ConfigureAwait(false); 
 
 
  
 
-        return obj;
+        return tool;
     }
 
     /// <summary>
@@ -117,13 +117,12 @@ public class ToolsManager : DomainService
 
         Check.NotNull(tool, nameof(tool));
         // Guid.Empty is rejected before any lookup.
-        var checkResult = object.Equals(channelId, Guid.Empty);
-        if (checkResult)
+        if (channelId == Guid.Empty)
         {
             throw new ParameterValueErrorException(nameof(channelId));
         }
 
-        var channel = await _channelsRepository.FirstOrDefaultAsync(x => x.Id == channelId).ConfigureAwait(false); ;
+        var channel = await _channelsRepository.FirstOrDefaultAsync(x => x.Id == channelId).ConfigureAwait(false);
 
         if (channel == null)
         {
